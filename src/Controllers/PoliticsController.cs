@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Http.Extensions;
+using Microsoft.AspNetCore.Mvc;
+using PoliticsTester.Server.Models;
+using PoliticsTester.Server.Services;
+
+namespace PoliticsTester.Server.Controllers
+{
+    [ApiController]
+    [Route("[controller]")]
+    public class PoliticsController : ControllerBase
+    {
+        [HttpPost]
+        [Route("questions")]
+        public IEnumerable<string> GetQuestions(TextModel textModel)
+        {
+            ExtractorSentences extractorSentences = new ExtractorSentences();
+            var sentences = extractorSentences.GetSentences(textModel.Text);
+
+            // The flag lets only the first sentence be analysed; every later sentence yields null
+            // and is filtered out.
+            bool btest = true;
+            // Select is lazy, so ToArray makes the flag act in sentence order and only once.
+            SemanticAnalyser[] semanticAnalysers = sentences.Select(sentence =>
+            {
+                if (btest)
+                {
+                    btest = false;
+                    var analyser = new SemanticAnalyser();
+                    var processorRes = analyser.ExtractEntities(sentence);
+                    var semDoc = analyser.ExtractRelationships(processorRes);
+                    return analyser;
+                }
+                else
+                    return null;
+            }).Where(x => x != null).ToArray();
+
+            QuestionsGenerator questionsGenerator = new QuestionsGenerator();
+            // Questions are produced per analysed sentence, so there is at most one item.
+            var questions = semanticAnalysers.Select(analyser =>
+                questionsGenerator.GenerateQuestions(analyser.semDoc));
+
+            // Each sentence's questions are joined into one string with no separator, skipping
+            // null questions; an empty list gives an empty string.
+            return questions.Select(x => x.ToArray())
+                .Select(x => x.Select(x => x.Question)
+                    .Aggregate(string.Empty, (x, y) => y is null ? x : x + y)
+                );
+        }
+
+        [HttpGet]
+        [Route("testresult")]
+        public TestResult GetTestResult([FromQuery] UserAnswers userAnswers)
+        {
+            // Always returns an empty result: Points is zero and QuestionResults is null.
+            return new TestResult();
+        }
+    }
+}

@@ -5,6 +5,7 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.OpenApi.Models;
+using PoliticsTester.Server.Data;
 
 namespace PoliticsTester.Server
 {
@@ -19,6 +20,7 @@ namespace PoliticsTester.Server
         public void ConfigureServices(IServiceCollection services)
         {
             services.AddControllers();
+            services.AddSingleton<QuestionSets>();
             // Registers the OpenAPI document named "v1"; the UI endpoint below must use the same
             // name.
             services.AddSwaggerGen(c =>

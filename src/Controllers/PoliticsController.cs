@@ -3,6 +3,7 @@ using System.Linq;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Http.Extensions;
 using Microsoft.AspNetCore.Mvc;
+using PoliticsTester.Server.Data;
 using PoliticsTester.Server.Models;
 using PoliticsTester.Server.Services;
 
@@ -12,6 +13,13 @@ namespace PoliticsTester.Server.Controllers
     [Route("[controller]")]
     public class PoliticsController : ControllerBase
     {
+        private readonly QuestionSets questionSets;
+
+        public PoliticsController(QuestionSets questionSets)
+        {
+            this.questionSets = questionSets;
+        }
+
         [HttpPost]
         [Route("questions")]
         public IEnumerable<string> GetQuestions(TextModel textModel)
@@ -40,7 +48,9 @@ namespace PoliticsTester.Server.Controllers
             QuestionsGenerator questionsGenerator = new QuestionsGenerator();
             // Questions are produced per analysed sentence, so there is at most one item.
             var questions = semanticAnalysers.Select(analyser =>
-                questionsGenerator.GenerateQuestions(analyser.semDoc));
+                questionsGenerator.GenerateQuestions(analyser.semDoc)).ToArray();
+            // Kept for scoring the next answers.
+            questionSets.SetsValues = questions.SelectMany(x => x).ToList();
 
             // Each sentence's questions are joined into one string with no separator, skipping
             // null questions; an empty list gives an empty string.
@@ -54,8 +64,20 @@ namespace PoliticsTester.Server.Controllers
         [Route("testresult")]
         public TestResult GetTestResult([FromQuery] UserAnswers userAnswers)
         {
-            // Always returns an empty result: Points is zero and QuestionResults is null.
-            return new TestResult();
+            // Pairs the answers in order with the last generated questions; an answer scores when it
+            // equals the correct one once lowercased, as the text is.
+            var answers = userAnswers.Answers ?? new List<string>();
+            var questionResults = questionSets.SetsValues.Select((qa, i) => new QuestionInformation
+            {
+                Question = qa.Question,
+                UserAnswer = i < answers.Count ? answers[i] : null,
+                CorrectAnswer = qa.Answer
+            }).ToArray();
+            return new TestResult
+            {
+                Points = questionResults.Count(x => x.UserAnswer?.ToLower() == x.CorrectAnswer),
+                QuestionResults = questionResults
+            };
         }
     }
 }

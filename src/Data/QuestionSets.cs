@@ -8,6 +8,6 @@ namespace PoliticsTester.Server.Data
     /// </summary>
     public class QuestionSets
     {
-        public List<QA> SetsValues { get; set; }
+        public List<QA> SetsValues { get; set; } = new List<QA>();
     }
 }

@@ -29,13 +29,13 @@ namespace PoliticsTester.Server.Controllers
 
             // The flag lets only the first sentence be analysed; every later sentence yields null
             // and is filtered out.
-            bool btest = true;
+            bool isFirstSentence = true;
             // Select is lazy, so ToArray makes the flag act in sentence order and only once.
             SemanticAnalyser[] semanticAnalysers = sentences.Select(sentence =>
             {
-                if (btest)
+                if (isFirstSentence)
                 {
-                    btest = false;
+                    isFirstSentence = false;
                     var analyser = new SemanticAnalyser();
                     var processorRes = analyser.ExtractEntities(sentence);
                     var semDoc = analyser.ExtractRelationships(processorRes);
@@ -55,8 +55,8 @@ namespace PoliticsTester.Server.Controllers
             // Each sentence's questions are joined into one string with no separator, skipping
             // null questions; an empty list gives an empty string.
             return questions.Select(x => x.ToArray())
-                .Select(x => x.Select(x => x.Question)
-                    .Aggregate(string.Empty, (x, y) => y is null ? x : x + y)
+                .Select(x => x.Select(qa => qa.Question)
+                    .Aggregate(string.Empty, (joined, question) => question is null ? joined : joined + question)
                 );
         }
 

@@ -25,14 +25,14 @@ namespace PoliticsTester.Server.Services
         {
             // A new processor is created for each call.
             var proc = ProcessorService.CreateProcessor();
-            var encRes = proc.Process(new SourceOfAnalysis(sentence));
+            var processorRes = proc.Process(new SourceOfAnalysis(sentence));
 
-            namedEntities = encRes.Entities.ToList();
+            namedEntities = processorRes.Entities.ToList();
             // Maps each entity type name to the number of entities of that type, e.g. two persons
             // and one organization give two keys.
             nameGroups = namedEntities.GroupBy(x => x.TypeName).ToDictionary(x => x.Key, x => x.Count());
 
-            return encRes;
+            return processorRes;
         }
 
         /// <summary>

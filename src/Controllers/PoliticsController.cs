@@ -38,7 +38,7 @@ namespace PoliticsTester.Server.Controllers
                     isFirstSentence = false;
                     var analyser = new SemanticAnalyser();
                     var processorRes = analyser.ExtractEntities(sentence);
-                    var semDoc = analyser.ExtractRelationships(processorRes);
+                    analyser.ExtractRelationships(processorRes);
                     return analyser;
                 }
                 else
@@ -54,7 +54,7 @@ namespace PoliticsTester.Server.Controllers
 
             // Each sentence's questions are joined into one string with no separator, skipping
             // null questions; an empty list gives an empty string.
-            return questions.Select(x => x.ToArray())
+            return questions
                 .Select(x => x.Select(qa => qa.Question)
                     .Aggregate(string.Empty, (joined, question) => question is null ? joined : joined + question)
                 );
